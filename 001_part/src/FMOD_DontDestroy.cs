@@ -1,0 +1,26 @@
+using System;
+
+[Serializable]
+public class FMOD_DontDestroy : UnityEngine.MonoBehaviour
+{
+	public FMOD_DontDestroy ()
+	{
+	}
+	
+	public virtual void Awake ()
+	{
+	}
+	
+	public virtual void Start ()
+	{
+	}
+	
+	public virtual void Update ()
+	{
+	}
+	
+	public virtual void Main ()
+	{
+	}
+	
+}

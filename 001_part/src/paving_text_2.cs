@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+[Serializable]
+public class paving_text_2 : MonoBehaviour {
+	public GameObject MainChar;
+	public Button OK_pave;
+	public GameObject next_collide;
+	public Animator paving_text_anim;
+	public Animator paving_anim;
+	public Animator rail_anim;
+	public GameObject pave_collider;
+
+	virtual public void Start() {
+		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		OK_pave.onClick.AddListener(OK_Click);
+	}
+
+	virtual public void Update(){}
+
+	virtual public void OK_Click()
+	{	
+		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_WalkSpeed = 3;
+		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.XSensitivity = 2;
+		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.YSensitivity = 2;
+
+		paving_text_anim.SetBool ("fade", false);
+		paving_anim.SetBool("pave_1", true);
+
+		rail_anim.SetBool ("fade", true);
+		// Disabling this collider stops the stage from retriggering; next_collide leads to the
+		// third stage.
+		pave_collider.SetActive (false);
+		next_collide.SetActive (true);
+
+		Cursor.visible = false;
+	}
+}
