@@ -1,0 +1,50 @@
+// Stand-in for the FMOD audio engine's scripting API (FMODUnity, FMOD.Studio): an event instance keeps
+// the value set on each of its parameters, readable back; no sound is made.
+using System;
+using System.Collections.Generic;
+using FMOD.Studio;
+
+namespace FMODUnity
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public class EventRefAttribute : Attribute
+    {
+    }
+
+    public static class RuntimeManager
+    {
+        public static EventInstance CreateInstance(string path) => new EventInstance(path);
+    }
+}
+
+namespace FMOD.Studio
+{
+    public class EventInstance
+    {
+        public readonly string path;
+        internal readonly Dictionary<string, float> values = new Dictionary<string, float>();
+        public bool started { get; private set; }
+
+        public EventInstance(string path) => this.path = path;
+
+        public void getParameter(string name, out ParameterInstance instance) => instance = new ParameterInstance(this, name);
+
+        public void start() => started = true;
+    }
+
+    public struct ParameterInstance
+    {
+        readonly EventInstance owner;
+        readonly string name;
+
+        internal ParameterInstance(EventInstance owner, string name)
+        {
+            this.owner = owner;
+            this.name = name;
+        }
+
+        public void setValue(float value) => owner.values[name] = value;
+
+        public float getValue() => owner.values.TryGetValue(name, out float value) ? value : 0f;
+    }
+}
