@@ -85,4 +85,50 @@ public class MenuTests : SceneTest
         Frames();
         Assert.Equal(0, Scene);
     }
+
+    [Fact]
+    public void J5_menu_music_rises_then_falls_after_play_or_at_the_credits_and_outlives_loads()
+    {
+        var played = Add<FMOD_parameterChange>();
+        var credited = Add<FMOD_parameterChange>();
+        var keep = Add<FMOD_DontDestroy>();
+        var lost = Obj();
+        Frames(14, 0.5f);
+        Assert.Equal(3f, played.parameterChange.getValue());
+
+        Click(played.play_game);
+        Add<FMOD_endCredit>().end_FMOD = credited.gameObject;
+        Frames(2, 0.5f);
+        Assert.Equal(2.5f, played.parameterChange.getValue());
+        Assert.Equal(2.5f, credited.parameterChange.getValue());
+
+        SceneManager.LoadScene(1);
+        Frames();
+        Assert.True(played && keep);
+        Assert.False(lost);
+    }
+
+    [Fact]
+    public void J7_the_end_goes_back_to_the_menu_while_the_music_fades_out()
+    {
+        Load("Credits");
+        var next = Add<FMOD_Fadeout>();
+        var restart = Add<FMOD_Fadeout>();
+        Frames();
+        Click(next.next_btn);
+        Click(restart.restart);
+        Frames(2, 1f);
+        Assert.Equal(2f, next.parameterChange.getValue());
+        Assert.Equal(3f, restart.parameterChange.getValue());
+        Frames(3, 1f);
+        Assert.Equal(3f, next.parameterChange.getValue());
+
+        Add<End_credits_reload>();
+        Frames(2);
+        Assert.Equal(0, Scene);
+        Load("Credits");
+        Add<Restart>();
+        Frames(2);
+        Assert.Equal(0, Scene);
+    }
 }

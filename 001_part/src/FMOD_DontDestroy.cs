@@ -9,6 +9,7 @@ public class FMOD_DontDestroy : UnityEngine.MonoBehaviour
 	
 	public virtual void Awake ()
 	{
+		DontDestroyOnLoad(gameObject);
 	}
 	
 	public virtual void Start ()

@@ -10,6 +10,7 @@ public class network_start : MonoBehaviour {
     NetworkManager mymanager;
 	// Use this for initialization
 	void Start () {
+        mymanager = GetComponent<NetworkManager>();
         SetUpServer();
 	}
 
