@@ -109,6 +109,28 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
+    public void J6_scores_outlive_the_walks_and_pick_the_credits()
+    {
+        Load("Walk_01");
+        var scores = Scores();
+        scores.romantic = 2;
+        scores.pragmatic = 1;
+        Load("Credits");
+        Assert.True(scores);
+        var credits = Add<End_behavior_anim>();
+        Frames();
+        Assert.Same(scores.gameObject, credits.end_behavior);
+        Assert.True(credits.credits_anim.GetBool("romantic"));
+        Assert.False(credits.credits_anim.GetBool("pragmatic") || credits.credits_anim.GetBool("suspicious"));
+
+        scores.pragmatic = 2;
+        credits.credits_anim = Obj().AddComponent<Animator>();
+        Frames();
+        Assert.True(credits.credits_anim.GetBool("romantic") && credits.credits_anim.GetBool("pragmatic"));
+        Assert.False(credits.credits_anim.GetBool("suspicious"));
+    }
+
+    [Fact]
     public void J7_the_end_goes_back_to_the_menu_while_the_music_fades_out()
     {
         Load("Credits");

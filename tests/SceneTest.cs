@@ -81,7 +81,7 @@ public abstract class SceneTest
         return script;
     }
 
-    protected static void Frames(int count = 1, float deltaTime = 0.1f)
+    protected static void Frames(int count = 1, float deltaTime = 0.5f)
     {
         for (int i = 0; i < count; i++) World.Frame(deltaTime);
     }
