@@ -112,4 +112,16 @@ public abstract class SceneTest
         Assert.Equal(look, fpc.m_MouseLook.YSensitivity);
         Assert.Equal(cursor, Cursor.visible);
     }
+
+    /// <summary>A work day's ending shows; its OK plays the end, and the loader that the animation activates loads the scene.</summary>
+    protected static void PlayEnding(Animator ending, GameObject overlay, Button ok, Component loader, int scene)
+    {
+        Assert.True(overlay.activeSelf && ending.GetBool("fade") && Cursor.visible);
+        Click(ok);
+        Assert.True(ending.GetBool("end"));
+        Assert.False(Cursor.visible);
+        loader.gameObject.SetActive(true); // the end of the ending animation
+        Frames();
+        Assert.Equal(scene, Scene);
+    }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class WorkDay1Tests : SceneTest
@@ -218,12 +219,6 @@ public class WorkDay1Tests : SceneTest
         Assert.False(controller.Fade_Start_Overlay.activeSelf || controller.EndingOverlay.GetBool("fade"));
         Click(sign.OKbtn_1);
         Frames();
-        Assert.True(controller.Fade_Start_Overlay.activeSelf && controller.EndingOverlay.GetBool("fade") && Cursor.visible);
-        Click(controller.OK_end);
-        Assert.True(controller.EndingOverlay.GetBool("end"));
-        Assert.False(Cursor.visible);
-        end.gameObject.SetActive(true); // the end of the ending animation
-        Frames();
-        Assert.Equal(3, Scene);
+        PlayEnding(controller.EndingOverlay, controller.Fade_Start_Overlay, controller.OK_end.GetComponent<Button>(), end, 3);
     }
 }

@@ -267,13 +267,7 @@ public class WorkDay2Tests : SceneTest
             Click(placed.OK_place);
         }
         Frames();
-        Assert.True(controller.Fade_Start_Overlay.activeSelf && controller.EndingOverlay.GetBool("fade"));
         Frozen(0f);
-        Click(controller.OK_end);
-        Assert.True(controller.EndingOverlay.GetBool("end"));
-        Assert.False(Cursor.visible);
-        end.gameObject.SetActive(true);
-        Frames();
-        Assert.Equal(5, Scene);
+        PlayEnding(controller.EndingOverlay, controller.Fade_Start_Overlay, controller.OK_end, end, 5);
     }
 }

@@ -261,13 +261,7 @@ public class WorkDay3Tests : SceneTest
         Assert.False(controller.Fade_Start_Overlay.activeSelf || controller.EndingOverlay.GetBool("fade"));
         backed.gameObject.SetActive(true);
         Frames();
-        Assert.True(controller.Fade_Start_Overlay.activeSelf && controller.EndingOverlay.GetBool("fade"));
         Frozen(0f);
-        Click(controller.OK_end);
-        Assert.True(controller.EndingOverlay.GetBool("end"));
-        Assert.False(Cursor.visible);
-        end.gameObject.SetActive(true);
-        Frames();
-        Assert.Equal(7, Scene);
+        PlayEnding(controller.EndingOverlay, controller.Fade_Start_Overlay, controller.OK_end, end, 7);
     }
 }
