@@ -23,13 +23,14 @@ namespace FMOD.Studio
     {
         public readonly string path;
         internal readonly Dictionary<string, float> values = new Dictionary<string, float>();
-        public bool started { get; private set; }
 
         public EventInstance(string path) => this.path = path;
 
         public void getParameter(string name, out ParameterInstance instance) => instance = new ParameterInstance(this, name);
 
-        public void start() => started = true;
+        public void start()
+        {
+        }
     }
 
     public struct ParameterInstance
