@@ -25,7 +25,8 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             var map = new Dictionary<Object, Object>();
-            GameObject copy = AsGameObject(original).CloneTree(original.name + "(Clone)", map);
+            GameObject source = AsGameObject(original);
+            GameObject copy = source.CloneTree(source.name + "(Clone)", map);
             foreach (Component c in map.Values.OfType<Component>())
                 for (Type t = c.GetType(); t != typeof(Object); t = t.BaseType)
                     foreach (var f in t.GetFields(World.Instance | System.Reflection.BindingFlags.DeclaredOnly))
