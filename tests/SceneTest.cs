@@ -124,4 +124,17 @@ public abstract class SceneTest
         Frames();
         Assert.Equal(scene, Scene);
     }
+
+    /// <summary>Opens a chore list at its trigger and picks one button: the list closes, the choice is on and the player walks again.</summary>
+    protected void Pick(Component list, Animator anim, GameObject button, string flag, params GameObject[] opened)
+    {
+        Enter(list);
+        Assert.True(anim.GetBool("todo"));
+        Frozen();
+        Click(button);
+        Assert.False(anim.GetBool("todo"));
+        Assert.True(flag == null || anim.GetBool(flag));
+        Assert.All(opened, o => Assert.True(o.activeSelf));
+        Restored();
+    }
 }

@@ -39,15 +39,9 @@ public class WorkDay1Tests : SceneTest
             job.SetActive(false);
         var shedCollider = shed.GetComponent<BoxCollider>();
         Frames();
-        void Pick(GameObject button, string flag)
+        void PickAndWalkOff(GameObject button, string flag, params GameObject[] opened)
         {
-            Enter(shed);
-            Assert.True(shed.toolshedAnim.GetBool("todo"));
-            Frozen();
-            Click(button);
-            Assert.False(shed.toolshedAnim.GetBool("todo"));
-            Assert.True(flag == null || shed.toolshedAnim.GetBool(flag));
-            Restored();
+            Pick(shed, shed.toolshedAnim, button, flag, opened);
             Frames();
             Assert.False(shedCollider.enabled);
             Enter(shed);
@@ -58,13 +52,11 @@ public class WorkDay1Tests : SceneTest
             player.transform.position = new Vector3();
         }
 
-        Pick(shed.GateHouse, "select_gatehouse");
-        Assert.True(shed.Gatehouse_L_Obj.activeSelf && shed.Gatehouse_R_Obj.activeSelf);
-        Pick(shed.BurningPapers, "select_papers");
-        Assert.True(shed.Cabinet_L_Obj.activeSelf && shed.Cabinet_R_Obj.activeSelf);
-        Pick(shed.ScheduleSign, "select_sign");
-        Assert.True(shed.Sign_TakeDownText.activeSelf && sign.enabled);
-        Pick(shed.OK_select, null);
+        PickAndWalkOff(shed.GateHouse, "select_gatehouse", shed.Gatehouse_L_Obj, shed.Gatehouse_R_Obj);
+        PickAndWalkOff(shed.BurningPapers, "select_papers", shed.Cabinet_L_Obj, shed.Cabinet_R_Obj);
+        PickAndWalkOff(shed.ScheduleSign, "select_sign", shed.Sign_TakeDownText);
+        Assert.True(sign.enabled);
+        PickAndWalkOff(shed.OK_select, null);
     }
 
     [Fact]

@@ -106,22 +106,11 @@ public class WorkDay2Tests : SceneTest
         Assert.False(start.start_work_anim.GetBool("start"));
         Restored(2f, 3f);
 
-        void Pick(GameObject button, string flag, params GameObject[] opened)
-        {
-            Enter(list);
-            Assert.True(list.toolshed_anim.GetBool("todo"));
-            Frozen();
-            Click(button);
-            Assert.False(list.toolshed_anim.GetBool("todo"));
-            Assert.True(flag == null || list.toolshed_anim.GetBool(flag));
-            Assert.All(opened, o => Assert.True(o.activeSelf));
-            Restored();
-        }
-        Pick(list.OK_button, null);
+        Pick(list, list.toolshed_anim, list.OK_button, null);
         Assert.False(list.Dismantle_group.activeSelf || list.LostandFound_group.activeSelf || list.Phone_group.activeSelf);
-        Pick(list.Dismantle_text, "select_dismantle", list.Dismantle_group, list.Boards_group, list.dismantle_collider);
-        Pick(list.LostandFound_text, "select_lostandfound", list.LostandFound_group, list.lostandfound_collider);
-        Pick(list.Phone_text, "select_phone", list.Phone_group, list.phone_collider);
+        Pick(list, list.toolshed_anim, list.Dismantle_text, "select_dismantle", list.Dismantle_group, list.Boards_group, list.dismantle_collider);
+        Pick(list, list.toolshed_anim, list.LostandFound_text, "select_lostandfound", list.LostandFound_group, list.lostandfound_collider);
+        Pick(list, list.toolshed_anim, list.Phone_text, "select_phone", list.Phone_group, list.phone_collider);
     }
 
     [Fact]

@@ -90,22 +90,11 @@ public class WorkDay3Tests : SceneTest
         Assert.False(start.start_text_anim.GetBool("fade"));
         Restored();
 
-        void Pick(Button button, string flag, params GameObject[] opened)
-        {
-            Enter(list);
-            Assert.True(list.toolShed_anim.GetBool("todo"));
-            Frozen();
-            Click(button);
-            Assert.False(list.toolShed_anim.GetBool("todo"));
-            Assert.True(flag == null || list.toolShed_anim.GetBool(flag));
-            Assert.All(opened, o => Assert.True(o.activeSelf));
-            Restored();
-        }
-        Pick(list.OK_btn, null);
+        Pick(list, list.toolShed_anim, list.OK_btn.gameObject, null);
         Assert.False(list.pave_trigger.activeSelf || list.trolley_door_trigger.activeSelf || list.locker_trigger.activeSelf);
-        Pick(list.pave_btn, "select_pave", list.pave_group, list.pave_trigger);
-        Pick(list.trolley_btn, "select_trolley", list.trolley_group, list.trolley_door_trigger);
-        Pick(list.locker_btn, "select_locker", list.locker_group, list.locker_trigger);
+        Pick(list, list.toolShed_anim, list.pave_btn.gameObject, "select_pave", list.pave_group, list.pave_trigger);
+        Pick(list, list.toolShed_anim, list.trolley_btn.gameObject, "select_trolley", list.trolley_group, list.trolley_door_trigger);
+        Pick(list, list.toolShed_anim, list.locker_btn.gameObject, "select_locker", list.locker_group, list.locker_trigger);
     }
 
     [Fact]
