@@ -32,7 +32,7 @@ public class WorkDay1Tests : SceneTest
     {
         var shed = Add<ToolShed_text>();
         shed.ShedCollider = shed.gameObject;
-        Add<ToolShed_Collide_multiTrigger>(shed.boardUp_ToolshedCheck);
+        var boarded = Add<WorkController_Check>(Add<ToolShed_Collide_multiTrigger>(shed.boardUp_ToolshedCheck).work_controller);
         var sign = Add<ScheduleSign_Takedown>(shed.Sign_TakeDownObj);
         sign.enabled = false;
         foreach (var job in new[] { shed.Gatehouse_L_Obj, shed.Gatehouse_R_Obj, shed.Cabinet_L_Obj, shed.Cabinet_R_Obj, shed.Sign_TakeDownText })
@@ -53,6 +53,15 @@ public class WorkDay1Tests : SceneTest
         }
 
         PickAndWalkOff(shed.GateHouse, "select_gatehouse", shed.Gatehouse_L_Obj, shed.Gatehouse_R_Obj);
+        // Both gatehouses are boarded before the papers and the sign are picked.
+        var left = Add<Gatehouse_boarding_L>();
+        var right = Add<Gatehouse_boarding_R>();
+        left.toolshed_collide_check = right.toolshed_collide_check = shed.boardUp_ToolshedCheck;
+        Frames();
+        Click(left.OKBoarding_L);
+        Click(right.OKBoarding_R);
+        Frames();
+        Assert.True(boarded.boarding_done);
         PickAndWalkOff(shed.BurningPapers, "select_papers", shed.Cabinet_L_Obj, shed.Cabinet_R_Obj);
         PickAndWalkOff(shed.ScheduleSign, "select_sign", shed.Sign_TakeDownText);
         Assert.True(sign.enabled);
@@ -96,7 +105,7 @@ public class WorkDay1Tests : SceneTest
         Assert.True(controller.boarding_done && check.ToolShed_collide.activeSelf);
         Assert.True(check.ToolShed_text_anim.GetBool("gatehouse") && check.ToolShed_text_anim.GetBool("gatehouse_done"));
         Assert.False(check.ToolShed_text_anim.GetBool("select_gatehouse"));
-        Assert.False(check);
+        Assert.False(check.enabled);
 
         cleared.gameObject.SetActive(true);
         Frames();

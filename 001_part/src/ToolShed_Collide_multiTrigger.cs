@@ -28,8 +28,9 @@ public class ToolShed_Collide_multiTrigger : MonoBehaviour
 			ToolShed_text_anim.SetBool("select_gatehouse", false);
 			ToolShed_text_anim.SetBool("gatehouse_done", true);
 			work_controller.GetComponent<WorkController_Check>().boarding_done = true;
-			// Removing the component stops Update from marking the job done again on later frames.
-			Destroy(this);
+			// Switching the component off stops Update from marking the job done again on later
+			// frames, and leaves it for the shed list to find.
+			enabled = false;
 		}
 	}
 }
