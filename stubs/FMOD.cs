@@ -1,5 +1,6 @@
 // Stand-in for the FMOD audio engine's scripting API (FMODUnity, FMOD.Studio): an event instance keeps
-// the value set on each of its parameters, readable back; no sound is made.
+// the value set on each of its parameters, readable back, and whether it plays and is released; no
+// sound is made.
 using System;
 using System.Collections.Generic;
 using FMOD.Studio;
@@ -28,10 +29,18 @@ namespace FMOD.Studio
 
         public void getParameter(string name, out ParameterInstance instance) => instance = new ParameterInstance(this, name);
 
-        public void start()
-        {
-        }
+        /// <summary>The stand-in's own: whether the event would be heard, and whether it was handed back.</summary>
+        public bool playing { get; private set; }
+        public bool released { get; private set; }
+
+        public void start() => playing = true;
+
+        public void stop(STOP_MODE mode) => playing = false;
+
+        public void release() => released = true;
     }
+
+    public enum STOP_MODE { ALLOWFADEOUT }
 
     public struct ParameterInstance
     {

@@ -1,6 +1,7 @@
 // Stand-in for the engine's own loop, and the host calls that drive it (the stand-in's own API, not
 // the engine's): reset the world, run a frame, press a key, make a collider enter, stay in or exit a
-// trigger. Messages reach the scripts as the engine sends them, found by name whatever their access.
+// trigger. Messages reach the scripts as the engine sends them (OnDestroy too, when an awoken script or
+// its object is destroyed), found by name whatever their access.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -127,6 +128,8 @@ namespace UnityEngine
 
         static void DestroyNow(Object o)
         {
+            var behaviours = o is GameObject own ? own.components.OfType<MonoBehaviour>() : new[] { o as MonoBehaviour };
+            foreach (var b in behaviours.Where(b => b && b.awoken).ToList()) Send(b, "OnDestroy");
             o.destroyed = true;
             if (o is GameObject g)
             {

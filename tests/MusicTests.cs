@@ -47,9 +47,12 @@ public class MusicTests : SceneTest
         Frames(2, 0.5f);
         Assert.Equal(0.5f, music.fade_start.getValue());
 
+        Assert.True(gate.gatehouse.playing && inside.inside.playing);
         SceneManager.LoadScene(3);
         Frames();
         Assert.True(parent && music);
+        Assert.False(gate.gatehouse.playing || inside.inside.playing); // the zones' events go with their scene
+        Assert.True(gate.gatehouse.released && inside.inside.released);
     }
 
     [Fact]

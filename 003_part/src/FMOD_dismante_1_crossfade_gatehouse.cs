@@ -58,4 +58,11 @@ public class FMOD_dismante_1_crossfade_gatehouse : MonoBehaviour {
             fade = false;
         }
     }
+
+    // The event outlives this object unless it is stopped and released when the scene unloads.
+    private void OnDestroy()
+    {
+        gatehouse.stop(STOP_MODE.ALLOWFADEOUT);
+        gatehouse.release();
+    }
 }

@@ -55,4 +55,11 @@ public class FMOD_dismantle_1_crossfade_interior : MonoBehaviour {
             crossfade = false;
         }
     }
+
+    // The event outlives this object unless it is stopped and released when the scene unloads.
+    private void OnDestroy()
+    {
+        inside.stop(STOP_MODE.ALLOWFADEOUT);
+        inside.release();
+    }
 }
