@@ -66,8 +66,7 @@ public class MenuTests : SceneTest
         Assert.True(pause.quit_controll.activeSelf && Cursor.visible);
         World.Press(KeyCode.Escape);
         Frames();
-        Assert.False(pause.quit_controll.activeSelf);
-        Assert.True(Cursor.visible);
+        Assert.False(pause.quit_controll.activeSelf || Cursor.visible);
 
         bool quit = false;
         Application.quitting += () => quit = true;
@@ -128,6 +127,12 @@ public class MenuTests : SceneTest
         Frames();
         Assert.True(credits.credits_anim.GetBool("romantic") && credits.credits_anim.GetBool("pragmatic"));
         Assert.False(credits.credits_anim.GetBool("suspicious"));
+
+        scores.suspicious = 3; // the two lower scores stay tied
+        credits.credits_anim = Obj().AddComponent<Animator>();
+        Frames();
+        Assert.True(credits.credits_anim.GetBool("suspicious"));
+        Assert.False(credits.credits_anim.GetBool("romantic") || credits.credits_anim.GetBool("pragmatic"));
     }
 
     [Fact]

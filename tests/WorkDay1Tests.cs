@@ -138,7 +138,7 @@ public class WorkDay1Tests : SceneTest
         Assert.True(left.Papers_L_Group.activeSelf && left.Papers_L_anim.GetBool("start"));
         Frozen();
         Click(left.OK_Papers_L);
-        Restored(2f, 3f);
+        Restored();
         Assert.False(left.GetComponent<BoxCollider>().enabled);
         Frames();
         Assert.False(yard.Garbage_Fire.activeSelf || yard.GateTrigger.GetComponent<BoxCollider>().enabled);

@@ -130,7 +130,7 @@ public class WorkDay2Tests : SceneTest
         Assert.True(locker.LF_anim.GetBool("start"));
         Frozen();
         Click(locker.OK_text);
-        Restored(cursor: true);
+        Restored();
         Assert.True(locker.LF_anim.GetBool("choice") && controller.lost_and_found_done);
         Assert.True(locker.toolshed_anim.GetBool("lostandfound") && locker.toolshed_anim.GetBool("lostandfound_done"));
         Assert.False(locker.toolshed_anim.GetBool("select_lostandfound"));

@@ -58,6 +58,8 @@ public class WorkDay3Tests : SceneTest
         Frozen(0f);
         Answer(part1.dispose_btn, part1.incline_text_anim, "choice_1_1", part1.taketrolley_collider, 1, 0, 0);
         Assert.False(part1.silence_collider.activeSelf);
+        Enter(part1); // walking back through asks nothing again
+        Restored();
         Answer(part1.cutphone_btn, part1.incline_text_anim, "choice_1_2", part1.hopetofind_collider, 1, 1, 0);
         Answer(part1.boards_btn, part1.incline_text_anim, "choice_1_3", part1.extraMoney_collider, 1, 1, 1);
 
@@ -66,6 +68,9 @@ public class WorkDay3Tests : SceneTest
         Frozen(0f);
         Answer(part2.choice_1, part2.incline_text_anim, "choice_2_1", null, 2, 1, 1);
         Assert.False(part2.incline_text_anim.GetBool("part_2") || part2.silence_collider.activeSelf);
+        Enter(part2);
+        Assert.False(part2.incline_text_anim.GetBool("part_2"));
+        Restored();
         Answer(part2.choice_2, part2.incline_text_anim, "choice_2_2", null, 2, 1, 2);
         Answer(part2.choice_3, part2.incline_text_anim, "choice_2_3", null, 2, 2, 2);
     }

@@ -26,7 +26,8 @@ public class End_behavior_anim : UnityEngine.MonoBehaviour
 		int pragmatic = end_behavior.GetComponent<End_Behavior_script>().pragmatic;
 		int suspicious = end_behavior.GetComponent<End_Behavior_script>().suspicious;
 	
-		// A strict winner sets only its own flag. The tie checks below can add more flags.
+		// A strict winner sets only its own flag. The tie checks below add flags only for scores tied
+		// at the top.
 		if (romantic > pragmatic  &&  romantic > suspicious)
 			credits_anim.SetBool("romantic", true);
 		if (pragmatic > romantic  &&  pragmatic > suspicious)
@@ -34,7 +35,7 @@ public class End_behavior_anim : UnityEngine.MonoBehaviour
 		if (suspicious > romantic  &&  suspicious > pragmatic)
 			credits_anim.SetBool("suspicious", true);
 	
-		if (romantic == pragmatic)
+		if (romantic == pragmatic  &&  romantic >= suspicious)
 		{
 			credits_anim.SetBool("romantic", true);
 			credits_anim.SetBool("pragmatic", true);
@@ -42,13 +43,13 @@ public class End_behavior_anim : UnityEngine.MonoBehaviour
 	
 		// If all three scores are equal, every flag is set. Flags are never set back to false
 		// here.
-		if (romantic == suspicious)
+		if (romantic == suspicious  &&  romantic >= pragmatic)
 		{
 			credits_anim.SetBool("romantic", true);
 			credits_anim.SetBool("suspicious", true);
 		}
 	
-		if (pragmatic == suspicious)
+		if (pragmatic == suspicious  &&  pragmatic >= romantic)
 		{
 			credits_anim.SetBool("pragmatic", true);
 			credits_anim.SetBool("suspicious", true);

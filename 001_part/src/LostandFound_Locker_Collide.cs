@@ -54,7 +54,7 @@ public class LostandFound_Locker_Collide : MonoBehaviour
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_WalkSpeed = 3;
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.XSensitivity = 2;
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.YSensitivity = 2;
-		Cursor.visible = true;
+		Cursor.visible = false;
 		// This flag on WorkController_Check_2 is what records the chore. The animator flags above
 		// only change what the list shows.
 		workdone_check.GetComponent<WorkController_Check_2>().lost_and_found_done = true;

@@ -49,9 +49,9 @@ public class Papers_Collect_L : UnityEngine.MonoBehaviour
 	{
 		Papers_L_anim.SetBool("start", false);
 	
-		MainChar.GetComponent<FirstPersonController>().m_WalkSpeed = 2;
-		MainChar.GetComponent<FirstPersonController>().m_MouseLook.XSensitivity = 3f;
-		MainChar.GetComponent<FirstPersonController>().m_MouseLook.YSensitivity = 3f;
+		MainChar.GetComponent<FirstPersonController>().m_WalkSpeed = 3;
+		MainChar.GetComponent<FirstPersonController>().m_MouseLook.XSensitivity = 2f;
+		MainChar.GetComponent<FirstPersonController>().m_MouseLook.YSensitivity = 2f;
 		UnityEngine.Cursor.visible = false;
 	
 		// Disabling the BoxCollider keeps the prompt from opening again.

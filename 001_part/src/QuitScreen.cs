@@ -53,8 +53,10 @@ public class QuitScreen : UnityEngine.MonoBehaviour
 			// The overlay flag flips on every press.
 			overlay_toggle = !overlay_toggle;
 			quit_controll.SetActive(overlay_toggle);
-		// The cursor is shown on both open and close. Nothing here hides it again.
-		UnityEngine.Cursor.visible = true;
+			// Opening shows the cursor and keeps whether it was shown; closing puts that back.
+			if (overlay_toggle)
+				cursor_check = UnityEngine.Cursor.visible;
+			UnityEngine.Cursor.visible = overlay_toggle || cursor_check;
 			
 		}	
 	}

@@ -23,9 +23,9 @@ public class Walk_SceneTransition_Timer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// The check is true on every frame after the limit, so these steps repeat each frame and
-		// show the cursor again even after OK hid it.
-		if (Time.timeSinceLevelLoad > 300)
+		// After the limit these steps repeat each frame until OK plays the end, so the cursor stays
+		// hidden once OK hid it.
+		if (Time.timeSinceLevelLoad > 300 && !SceneEnd.GetBool("end"))
 		{
             Cursor.visible = true;
             Monolog_Section_01.SetActive(false);

@@ -28,8 +28,8 @@ public class WorkController_Check : MonoBehaviour
 	public virtual void Update()
 	{
 		// This stays true once all three tasks are set, so the fade and the visible cursor are
-		// applied again on every frame.
-		if (sign_done && boarding_done && papers_done)
+		// applied again on every frame until OK plays the end.
+		if (sign_done && boarding_done && papers_done && !EndingOverlay.GetBool("end"))
 		{
             Fade_Start_Overlay.SetActive(true);
             EndingOverlay.SetBool("fade", true);

@@ -26,9 +26,9 @@ public class WorkController_Check_2 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Runs every frame while all three flags stay true, so these writes repeat each frame;
-        // nothing here clears the flags.
-        if (dismantle_done == true && phone_done == true && lost_and_found_done == true)
+        // Runs every frame while all three flags stay true, so these writes repeat each frame
+        // until OK plays the end; nothing here clears the flags.
+        if (dismantle_done == true && phone_done == true && lost_and_found_done == true && !EndingOverlay.GetBool("end"))
         {
             // Falling asleep, ending...
             MainChar.GetComponent<FirstPersonController>().m_WalkSpeed = 0;

@@ -24,8 +24,9 @@ public class WorkController_Check_3 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // While trolley, pave and locker are all done, this block re-runs every frame.
-        if (trolley_done == true && pave_done == true && locker_done == true)
+        // While trolley, pave and locker are all done, this block re-runs every frame until OK
+        // plays the end.
+        if (trolley_done == true && pave_done == true && locker_done == true && !EndingOverlay.GetBool("end"))
         {
             // Falling asleep, ending...
             MainChar.GetComponent<FirstPersonController>().m_WalkSpeed = 0;

@@ -63,8 +63,9 @@ public class incline_text_part1_d3 : MonoBehaviour
 		Cursor.visible = false;
 		taketrolley_collider.SetActive(true);
 		// Each answer turns off the silence collider, so incline_text_silence only fires if no
-		// answer was given.
+		// answer was given, and this trigger, so walking back through it asks nothing again.
 		silence_collider.SetActive(false);
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().romantic ++;
 	}
 
@@ -81,6 +82,7 @@ public class incline_text_part1_d3 : MonoBehaviour
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.YSensitivity = 2;
 		hopetofind_collider.SetActive(true);
 		silence_collider.SetActive(false);
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().suspicious ++;
 	}
 
@@ -94,6 +96,7 @@ public class incline_text_part1_d3 : MonoBehaviour
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.YSensitivity = 2;
 		extraMoney_collider.SetActive(true);
 		silence_collider.SetActive(false);
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().pragmatic ++;
 	}
 }

@@ -57,6 +57,7 @@ public class incline_text_part2_d3 : MonoBehaviour
 		Cursor.visible = false;
 		// Turning off the silence collider keeps the no-comment reply from firing after an answer.
 		silence_collider.SetActive(false);
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().romantic ++;
 	}
 	
@@ -70,6 +71,7 @@ public class incline_text_part2_d3 : MonoBehaviour
 		Cursor.visible = false;
 		silence_collider.SetActive(false);
 		silence_collider.SetActive(false);
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().pragmatic ++;
 	}
 	
@@ -85,6 +87,7 @@ public class incline_text_part2_d3 : MonoBehaviour
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.YSensitivity = 2;
 		Cursor.visible = false;
 		silence_collider.SetActive(false);
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().suspicious ++;
 	}
 }
