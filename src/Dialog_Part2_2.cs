@@ -20,7 +20,7 @@ public class Dialog_Part2_2 : MonoBehaviour {
 
 	// Use this for initialization
 	virtual public void Start () {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 	}
 
 	// Update is called once per frame

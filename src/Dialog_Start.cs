@@ -15,7 +15,7 @@ public class Dialog_Start : MonoBehaviour {
 
 	// Use this for initialization
 	virtual public void Start () {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 	}
 
 	// Update is called once per frame

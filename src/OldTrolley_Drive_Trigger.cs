@@ -9,7 +9,7 @@ public class OldTrolley_Drive_Trigger : MonoBehaviour {
 	public Animator drive_text_anim;
 
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 	}
 
 	virtual public void Update() {

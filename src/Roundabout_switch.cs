@@ -9,7 +9,7 @@ public class Roundabout_switch : MonoBehaviour {
 	public Animator switch_anim;
 
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 	}
 
 	virtual public void Update() {}

@@ -15,7 +15,7 @@ public class Roundabout_text : MonoBehaviour {
 	public Button switch_OK;
 
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		switch_OK.onClick.AddListener(OK_Click);
 	}
 

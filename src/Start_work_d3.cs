@@ -13,7 +13,7 @@ public class Start_work_d3 : MonoBehaviour {
 
 	// Use this for initialization
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		start_btn.onClick.AddListener(OK_click);
 
 	}

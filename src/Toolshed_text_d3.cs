@@ -22,7 +22,7 @@ public class Toolshed_text_d3 : MonoBehaviour {
 	/// Each button is wired once here; wiring them again would run each handler twice per click.
 	/// </summary>
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		pave_btn.onClick.AddListener(pave_click);
 		trolley_btn.onClick.AddListener(trolley_click);
 		locker_btn.onClick.AddListener(locker_click);

@@ -14,7 +14,7 @@ public class Trolley_BackUp_TurnOff : MonoBehaviour {
 
 	// Use this for initialization
 	virtual public void Start () {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 
 		Trolley_Drive_anim.SetBool ("control_on", false);
 		// Re-enabling the door collider lets the player leave the trolley.

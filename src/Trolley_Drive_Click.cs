@@ -18,7 +18,7 @@ public class Trolley_Drive_Click : MonoBehaviour {
 	public Animator Trolley_anim;
 
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		OK_drive.onClick.AddListener(OK_Click);
 		OK_backUp.onClick.AddListener(OK_back);
 	}

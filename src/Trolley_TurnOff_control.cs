@@ -14,7 +14,7 @@ public class Trolley_TurnOff_control : MonoBehaviour {
 	public Animator Trolley_Drive_anim;
 
 	virtual public void Start () {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		// Reparenting to target detaches the player from TrolleyMove so the player no longer
 		// follows the trolley animation.
 		MainChar.transform.SetParent (target.transform);

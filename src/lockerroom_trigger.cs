@@ -12,7 +12,7 @@ public class lockerroom_trigger : MonoBehaviour {
 	public GameObject work_controller;
 
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		clean_btn.onClick.AddListener(OK_click);
 	}
 

@@ -11,7 +11,7 @@ public class paving_animation : MonoBehaviour {
 
 	// Use this for initialization
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 	}
 
 	// Update is called once per frame

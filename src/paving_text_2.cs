@@ -14,7 +14,7 @@ public class paving_text_2 : MonoBehaviour {
 	public GameObject pave_collider;
 
 	virtual public void Start() {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		OK_pave.onClick.AddListener(OK_Click);
 	}
 

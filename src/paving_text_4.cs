@@ -15,7 +15,7 @@ public class paving_text_4 : MonoBehaviour {
 	public GameObject work_controller;
 
 	virtual public void Start () {
-		MainChar = GameObject.FindWithTag("Player") as GameObject;
+		MainChar = GameObject.FindWithTag("Player");
 		OK_pave.onClick.AddListener(OK_Click);
 	}
 
