@@ -24,8 +24,8 @@ public class Papers_Collect_L : UnityEngine.MonoBehaviour
 	{
 		MainChar = UnityEngine.GameObject.FindWithTag("Player");
 	
-		Button okpaperburn = OK_Papers_L.GetComponent<Button>();
-		okpaperburn.onClick.AddListener(OK_Click);
+		Button okpapers_L = OK_Papers_L.GetComponent<Button>();
+		okpapers_L.onClick.AddListener(OK_Click);
 	}
 	
 	public virtual void Update ()

@@ -8,7 +8,7 @@ using UnityEngine.Networking;
 public class client_start_update : MonoBehaviour {
 
     private string hostIP;
-    private int hostPost;
+    private int hostPort;
     private bool Clientstarted = false;
     private NetworkClient netClient;
     public NetworkManager netManager;
