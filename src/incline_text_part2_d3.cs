@@ -70,7 +70,6 @@ public class incline_text_part2_d3 : MonoBehaviour
 		MainChar.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().m_MouseLook.YSensitivity = 2;
 		Cursor.visible = false;
 		silence_collider.SetActive(false);
-		silence_collider.SetActive(false);
 		gameObject.GetComponent<BoxCollider>().enabled = false;
 		end_behavior.GetComponent<End_Behavior_script>().pragmatic ++;
 	}
